@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque handle for a pointer to native call info; it holds no ownership and frees nothing.
+/// </summary>
+public class SWIGTYPE_p_pjsua_call_info {
+  private HandleRef swigCPtr;
+
+  internal SWIGTYPE_p_pjsua_call_info(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  protected SWIGTYPE_p_pjsua_call_info() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  internal static HandleRef getCPtr(SWIGTYPE_p_pjsua_call_info obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
